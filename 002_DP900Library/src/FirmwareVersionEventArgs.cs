@@ -1,0 +1,9 @@
+using System;
+
+namespace DP900Library
+{
+    public class FirmwareVersionEventArgs : EventArgs
+    {
+        public string FirmwareVersion;
+    }
+}
