@@ -2,24 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using static DP900sqlite_202005.h;
-using static DP900Library.h;
 using System.Diagnostics;
-using System.Speech.Synthesis;
 using DP900Library;
 using System.Threading;
 using System.Windows.Forms;
-using m = DP900sqlite_202005.modMain;
 using slots = DP900sqlite_202005;
-using d = DP900Library.drawHelpers;
-using Helpers;
 using System.IO.Ports;
 using System.Xml.Linq;
 using System.Timers;
 
-using E = DP900sqlite_202005.DP900DataEntities;
-using LC = DP900Library.LC_WPF;
-using g = DP900sqlite_202005.Controller;
-using IM = DP900Library.ImageHelpers;
 namespace DP900sqlite_202005
 {
     class DP3000 : IHardware

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.IO.Ports;
 using System.Threading;
+using System.Windows.Forms;
 
 namespace DP900sqlite_202005
 {
@@ -329,7 +330,7 @@ namespace DP900sqlite_202005
             string[] ports = SerialPort.GetPortNames();
             if (ports.Length == 0)
             {
-                System.Windows.MessageBox.Show("No ports...Pelrazo not found on system");
+                MessageBox.Show("No ports...Pelrazo not found on system");
                 return;
             }
             for (int i = 0; i < ports.Length; i++)
@@ -348,7 +349,7 @@ namespace DP900sqlite_202005
                         Thread.Sleep(1000);
                         if (PelrazoFound)
                         {
-                            System.Windows.MessageBox.Show("Pelrazo Found ");
+                            MessageBox.Show("Pelrazo Found ");
                             return;
                         }
                     }
@@ -356,7 +357,7 @@ namespace DP900sqlite_202005
             }
             if (!PelrazoFound)
             {
-                System.Windows.MessageBox.Show("Pelrazo Interface Not found");
+                MessageBox.Show("Pelrazo Interface Not found");
             }
         }
 
@@ -364,7 +365,7 @@ namespace DP900sqlite_202005
         {
             if (portName == "")
             {
-                System.Windows.MessageBox.Show("Port not Selected or no Ports Found");
+                MessageBox.Show("Port not Selected or no Ports Found");
                 return;
             }
             serialPort = new SerialPort();
@@ -391,7 +392,7 @@ namespace DP900sqlite_202005
                 }
                 catch (Exception ex)
                 {
-                    System.Windows.MessageBox.Show( "Hey! I don't think your Pelrazo interface is plugged in \r\n  or this computer has no internet access so you may need to manually install USB driver.\r\nYou can go to settings and put it in Demo mode if you want to try the software with no hardware");
+                    MessageBox.Show( "Hey! I don't think your Pelrazo interface is plugged in \r\n  or this computer has no internet access so you may need to manually install USB driver.\r\nYou can go to settings and put it in Demo mode if you want to try the software with no hardware");
                 }
             }
         }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO.Ports;
 using System.Timers;
 using System.Threading;
-using System.Windows;
+using System.Windows.Forms;
 using DP900Library;
 using Timer = System.Timers.Timer;
 
@@ -455,7 +455,7 @@ namespace DP900sqlite_202005
                 }
                 if (PelrazoFound == false)
                 {
-                    System.Windows.MessageBox.Show("Pelrazo Interface Not found");
+                    MessageBox.Show("Pelrazo Interface Not found");
                 }
             }
         }
