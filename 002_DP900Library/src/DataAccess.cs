@@ -9,6 +9,7 @@ using Dapper;
 using Dapper.Contrib.Extensions;
 using System.Windows.Forms;
 using System.Diagnostics;
+using System.IO;
 
 
 
@@ -16,7 +17,18 @@ namespace DP900Library
 {
     public class DataAccess
     {
-      
+        /// <summary>
+        /// Runs Schema.sql, which ships beside the program, on the database of the connection
+        /// string; tables that exist stay as they are.
+        /// </summary>
+        public static void CreateTables()
+        {
+            using (IDbConnection connection = new SQLiteConnection(LoadConnectionString()))
+            {
+                connection.Execute(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Schema.sql")));
+            }
+        }
+
         public static void AddTimeFieldToRunTable()
         {
             using (IDbConnection connection = new SQLiteConnection(LoadConnectionString()))
@@ -367,7 +379,7 @@ namespace DP900Library
             CarModel output;
             using (IDbConnection connection = new SQLiteConnection(LoadConnectionString()))
             {
-                output = connection.Query<CarModel>("SELECT * FROM Bracket WHERE name=@name", new { name = carName }).FirstOrDefault();
+                output = connection.Query<CarModel>("SELECT * FROM Car WHERE name=@name", new { name = carName }).FirstOrDefault();
 
                 if (output != null) 
                     DeleteCarById(output.id);
@@ -614,7 +626,7 @@ namespace DP900Library
         {
             using (IDbConnection connection = new SQLiteConnection(LoadConnectionString()))
             {
-                var output = connection.Query<ClassModel>("SELECT * FROM CAR WHERE Id=@id", new { id });
+                var output = connection.Query<ClassModel>("SELECT * FROM CarClass WHERE Id=@id", new { id });
                 return output.FirstOrDefault();
             }
         }
