@@ -53,7 +53,23 @@ namespace DP900sqlite_202005 {
             bracketList.AddRange(runList);
         }
 
+        /// <summary>
+        /// The first race (a pair at an even index) that shares a racer with the race just before
+        /// it trades race numbers with the race getSwapIndex finds. getSwapIndex reads up to
+        /// bad+3, so the last race is not moved.
+        /// </summary>
         private void swapRaceNum() {
+            for (int bad = 2; bad + 3 < runList.Count; bad += 2) {
+                List<long> racersBefore = new List<long> { runList[bad - 2].RacerId, runList[bad - 1].RacerId };
+                if (racersBefore.Contains(runList[bad].RacerId) || racersBefore.Contains(runList[bad + 1].RacerId)) {
+                    int swapIndex = getSwapIndex(bad);
+                    if (swapIndex != -1) {
+                        swapRaceNumResort(bad, swapIndex);
+                        swapTotal++;
+                    }
+                    return;
+                }
+            }
         }
         /// <summary>
         /// Returns the even index of the first pair whose racers clash with none of the racers at
