@@ -34,6 +34,8 @@ namespace DP900Library
 
         public void LogRace(RunModel runLeft, RunModel runRight)
         {
+            DataAccess.SaveRun(runLeft);
+            DataAccess.SaveRun(runRight);
         }
 
         public void ComputeRaceWinner(RunModel runLeft, RunModel runRight)
@@ -92,6 +94,12 @@ namespace DP900Library
                     {
                         runLeft.Position = 1;
                         runRight.Position = 2;
+                        return;
+                    }
+                    if (runLeft.RT < runRight.RT)
+                    {
+                        runLeft.Position = 2;
+                        runRight.Position = 1;
                         return;
                     }
                 }
