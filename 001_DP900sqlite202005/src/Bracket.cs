@@ -142,7 +142,7 @@ namespace DP900sqlite_202005
                 .OrderByDescending(b => b.Round).ThenByDescending(b => b.RaceNum).FirstOrDefault();
         }
 
-        private const string printFormat = "{0,-20} {1,-16} {2,5} {3,5} {4,4} {5,-5} {6,-5} {7,-7} {8}";
+        private const string printFormat = "{0,-16} {1,-12} {2,5} {3,4} {4,4} {5,-5} {6,-3} {7,-7} {8}";
 
         /// <summary>
         /// Prints the rows the bracket screen shows, in its order and rounds, on the Regular
@@ -164,16 +164,17 @@ namespace DP900sqlite_202005
             lines.Insert(0, string.Format(printFormat,
                 "Racer", "Car", "Round", "Race", "Lane", "Raced", "Bye", "BuyBack", "Win"));
 
-            PrintDocument prtDoc = new PrintDocument();
-            prtDoc.PrinterSettings.PrinterName = g.FrmSettings.cmbRegularPrinter.Text;
-            if (!prtDoc.PrinterSettings.IsValid)
+            string printer = g.FrmSettings.cmbRegularPrinter.Text;
+            if (!PrinterSettings.InstalledPrinters.Cast<string>().Contains(printer))
             {
                 h.MessageOnTop("Choose the Regular Printer in Settings");
                 return;
             }
+            PrintDocument prtDoc = new PrintDocument();
+            prtDoc.PrinterSettings.PrinterName = printer;
             prtDoc.PrinterSettings.Copies = (short)copies;
             prtDoc.DocumentName = "Bracket";
-            Font font = new Font("Courier New", 9);
+            Font font = new Font("Courier New", 8);
             int next = 0;
             prtDoc.BeginPrint += (sender, e) => next = 0;
             prtDoc.PrintPage += (sender, e) =>
