@@ -16,7 +16,7 @@ namespace DP900.Tests
     public class StartTests
     {
         [Fact]
-        public void Start_MakesTheDatabaseAndOpensTheMainWindow()
+        public void Start_MakesTheDatabaseTablesAndKeepsRunning()
         {
             string programFolder = AppDomain.CurrentDomain.BaseDirectory;
             string database = Path.Combine(programFolder, "DP900.db");
