@@ -1,5 +1,4 @@
 using DP900Library;
-using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;

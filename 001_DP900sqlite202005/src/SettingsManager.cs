@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -70,7 +71,7 @@ namespace DP900sqlite_202005
             return ctrl is CheckBox ? ((CheckBox)ctrl).Checked : ((RadioButton)ctrl).Checked;
         }
 
-        private static System.Collections.Generic.IEnumerable<Control> allControls(Control parent)
+        private static IEnumerable<Control> allControls(Control parent)
         {
             foreach (Control ctrl in parent.Controls)
             {
