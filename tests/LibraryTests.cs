@@ -80,6 +80,8 @@ namespace DP900.Tests
             Assert.Equal(time, runs[0].Time);
             Assert.True(runs[1].DNF);
             Assert.Equal(right.id, DataAccess.GetLastRunByCarid(4).id);
+            Assert.Equal(10.6114m, DataAccess.GetRunById((int)left.id).ET);
+            Assert.Null(DataAccess.GetRunById(999));
         }
     }
 

@@ -672,7 +672,7 @@ namespace DP900Library
         {
             using (IDbConnection connection = new SQLiteConnection(LoadConnectionString()))
             {
-                var output = connection.Query<RunModel>("SELECT * FROM Run WHERE Id=@Id", new { id});
+                var output = connection.Query<RunModel>("SELECT * FROM Run WHERE Id=@Id", new { Id = id });
                 return output.FirstOrDefault();
             }
         }
