@@ -119,6 +119,24 @@ namespace DP900.Tests
         }
 
         [Fact]
+        public void Lookups_OfARacerOrCarThatIsNotThere_FindNothing()
+        {
+            long id = DataAccess.SaveRacer(new RacerModel { Name = "Ann" });
+            DataAccess.SaveCar(new CarModel { Racerid = id, Num = "11", Name = "Nova" });
+
+            Assert.Equal("11", DataAccess.GetCarByCarNameAndRacerBib("Nova", "Ann").Num);
+            Assert.Null(DataAccess.GetCarByCarNameAndRacerBib("Vega", "Ann"));
+            Assert.Null(DataAccess.GetCarByCarNameAndRacerBib("Nova", "Bob"));
+            Assert.Null(DataAccess.GetCarByCarNameAndRacerName("Nova", "Bob"));
+            Assert.Null(DataAccess.GetCarByCarNumAndRacerBib("12", "Ann"));
+            Assert.Null(DataAccess.GetCarByCarNumAndRacerBib("11", "Bob"));
+            Assert.Empty(DataAccess.LoadRunsByName("Bob"));
+            DataAccess.UpdateBracketByCarid(new BracketModel { CarId = 5, Win = 1 });
+            DataAccess.UpdateBracketByRecord(new BracketModel { Id = 5, Win = 1 });
+            Assert.Empty(DataAccess.LoadBracketsList());
+        }
+
+        [Fact]
         public void GetClassById_ReadsTheClassNotTheCarOfThatId()
         {
             DataAccess.SaveCar(new CarModel { Name = "Nova" });

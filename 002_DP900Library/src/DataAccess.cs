@@ -184,6 +184,7 @@ namespace DP900Library
                 var output = connection.Query<BracketModel>("SELECT * FROM Bracket WHERE carid=@carid", new { carid = mycarId });
                 myBracket = output.FirstOrDefault();
             }
+            if (myBracket == null) return;
             bracket.Id = myBracket.Id;
             
             UpdateBracket(bracket);
@@ -200,6 +201,7 @@ namespace DP900Library
                 var output = connection.Query<BracketModel>("SELECT * FROM Bracket WHERE id=@id", new { id = mycarId });
                 myBracket = output.FirstOrDefault();
             }
+            if (myBracket == null) return;
             bracket.Id = myBracket.Id;
 
             UpdateBracket(bracket);
@@ -256,7 +258,7 @@ namespace DP900Library
                         racer.Bib = racer.Name;
                         connection.Insert(racer);
                     }
-                    catch { }
+                    catch (Exception e) { MessageBox.Show("Problem in DataAccess.MergeRacer.. " + e.Message); }
                 }
                 else
                 {
@@ -266,7 +268,7 @@ namespace DP900Library
                         connection.Update(racer); ;
 
                     }
-                    catch { }
+                    catch (Exception e) { MessageBox.Show("Problem in DataAccess.MergeRacer.. " + e.Message); }
                 }
 
             }
@@ -437,9 +439,10 @@ namespace DP900Library
             using (IDbConnection connection = new SQLiteConnection(LoadConnectionString()))
             {
                 var output0 = connection.Query<RacerModel>("SELECT * FROM Racer WHERE Bib=@bib", new { bib }).FirstOrDefault();
+                if (output0 == null) return null;
                 long id = output0.id;
                 var output = connection.Query<CarModel>("SELECT * FROM Car WHERE racerid=@racerid", new { racerid = id });
-                return output.First(x => x.Name == carName);
+                return output.FirstOrDefault(x => x.Name == carName);
             }
         }
         public static CarModel GetCarByCarNameAndRacerName(string carName, string racerName)
@@ -448,6 +451,7 @@ namespace DP900Library
             using (IDbConnection connection = new SQLiteConnection(LoadConnectionString()))
             {
                 var output0 = connection.Query<RacerModel>("SELECT * FROM RACER WHERE name= @name ", new { name=racerName }).FirstOrDefault();
+                if (output0 == null) return null;
                 long id = output0.id;
                 var output = connection.Query<CarModel>("SELECT * FROM Car WHERE racerid=@racerid", new { racerid = id });
                 return output.FirstOrDefault(x => x.Name == carName);
@@ -458,9 +462,10 @@ namespace DP900Library
             using (IDbConnection connection = new SQLiteConnection(LoadConnectionString()))
             {
                 var output0 = connection.Query<RacerModel>("SELECT * FROM Racer WHERE Bib=@racerBib", new { racerBib }).FirstOrDefault();
+                if (output0 == null) return null;
                 long id = output0.id;
                 var output = connection.Query<CarModel>("SELECT * FROM Car WHERE racerid=@racerid", new { racerid = id });
-                return output.First(x => x.Num == carNum);
+                return output.FirstOrDefault(x => x.Num == carNum);
             }
         }
         public static long SaveCar(CarModel car)
@@ -610,12 +615,12 @@ namespace DP900Library
                 if (carClass.id == 0)
                 {
                     try { connection.Insert(carClass); }
-                    catch { }
+                    catch (Exception e) { MessageBox.Show("Problem in DataAccess.MergeClass.. " + e.Message); }
                 }
                 else
                 {
                     try { connection.Update(carClass); }
-                    catch { }
+                    catch (Exception e) { MessageBox.Show("Problem in DataAccess.MergeClass.. " + e.Message); }
                 }
             }
         }
@@ -716,6 +721,7 @@ namespace DP900Library
         public static List<RunModel> LoadRunsByName(string name)
         {
             var RacerFound = FindRacer(name);
+            if (RacerFound.Count == 0) return new List<RunModel>();
             long  _id = RacerFound[0].id ;
            
             using (IDbConnection connection = new SQLiteConnection(LoadConnectionString()))
