@@ -28,12 +28,14 @@ namespace DP900.Tests
             dp500.RaceCompletedEvent += (sender, e) => completed = e;
 
             dp500.Start(run("A"), run("B"));
+            Call(dp500, "decodePacket", "\n");     // an empty line
             foreach (string packet in new[] { "S5=20000", "S3=5000", "S4=4000", "S11=100000", "S13=105000", "S12=100000", "S14=110000" })
             {
                 Call(dp500, "decodePacket", "@0102123" + packet);
             }
 
             Assert.Equal(new[] { 1.5m, 10.0m, 10.6m }, new[] { completed.runL.IT1, completed.runL.ET, completed.runR.ET });
+            Assert.Equal(new[] { 9999m, 9999m }, new[] { completed.runL.IT2, completed.runR.IT4 });     // never reported
             Assert.Equal(new[] { 1, 2 }, new[] { completed.runL.Position, completed.runR.Position });
             Assert.False(dp500.isRaceOn);
         }

@@ -121,11 +121,11 @@ namespace DP900.Tests
             DataGridView grid = (DataGridView)Field(form, "grid");
             Assert.Equal("Stock", grid.Rows[0].Cells[1].Value);
 
-            grid.Rows.Add(null, "Super Pro");     // as typing in the new row makes it
-            edit(form, grid, 1);
-            grid.Rows[0].Cells[1].Value = "Stock Eliminator";
-            edit(form, grid, 0);
+            grid.Rows.Add(null, "");     // as typing in the new row makes it
+            edit(grid, 1, "Super Pro");
+            edit(grid, 0, "Stock Eliminator");
             Assert.Equal(new[] { "Stock Eliminator", "Super Pro" }, DataAccess.LoadClassesList().Select(c => c.Name));
+            Assert.Equal(new object[] { 1L, "Stock Eliminator" }, new[] { grid.Rows[0].Cells[0].Value, grid.Rows[0].Cells[1].Value });
 
             grid.CurrentCell = grid.Rows[0].Cells[1];
             ((Button)Field(form, "btnDeleteClass")).PerformClick();
@@ -134,10 +134,16 @@ namespace DP900.Tests
             form.Close();
         }
 
-        private static void edit(frmClasses2 form, DataGridView grid, int row)
+        /// <summary>
+        /// Types the name into the cell and presses Enter.
+        /// </summary>
+        private static void edit(DataGridView grid, int row, string name)
         {
             grid.CurrentCell = grid.Rows[row].Cells[1];
-            Call(form, "grid_CellEndEdit", grid, new DataGridViewCellEventArgs(1, row));
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = name;
+            Call(grid, "ProcessDialogKey", Keys.Enter);
+            Application.DoEvents();
         }
     }
 
@@ -181,8 +187,9 @@ namespace DP900.Tests
             Assert.Equal(new object[] { "Ann", "Bob", "Cal", "Dee" }, rows().Select(r => r.Cells[3].Value));
             Assert.Equal("2", text("txtRacesLeft"));
 
+            DataAccess.SaveBrackets(new System.Collections.Generic.List<BracketModel> { new BracketModel { Round = 1, RaceNum = 3, Lane = 1, RacerId = 99 } });
             click(dee, 3);
-            Assert.Equal(new object[] { "Ann", "Bob", "Cal", "Dee" }, rows().Select(r => r.Cells[3].Value));
+            Assert.Equal(new object[] { "Ann", "Bob", "Cal", "Dee" }, rows().Select(r => r.Cells[3].Value));     // racer 99 is not there
             ((CheckBox)Field(form, "chkViewAllRounds")).Checked = true;
             Assert.Equal(5, rows().Count());
         }

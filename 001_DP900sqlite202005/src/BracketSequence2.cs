@@ -87,8 +87,8 @@ namespace DP900sqlite_202005 {
                 tester = 0;
             }
             else {
-                startAt = -1;
-                tester = -2;
+                startAt = 1;
+                tester = 2;
             }
 
             // Starting at 2 means the first pair is never picked, and stopping before Count-4
@@ -137,28 +137,31 @@ namespace DP900sqlite_202005 {
                     runList = runList.OrderBy(r => r.RaceNum).ThenBy(r => r.Lane).ToList();
                 }
                 else {
-                    MessageBox.Show(new Form() { TopMost = true }, "warning swapRaceNumResort: Not same lane number");
+                    h.MessageOnTop("warning swapRaceNumResort: Not same lane number");
                 }
             }
-            else { MessageBox.Show(new Form() { TopMost = true }, "warning swapRaceNumResort: Not same lane number"); }
+            else { h.MessageOnTop("warning swapRaceNumResort: Not same lane number"); }
         }
 
         /// <summary>
-        /// A race directly after the racer's last one counts as back-to-back, and lastRaceNum moves
-        /// only when it is not. Ids missing from racerStatsList are ignored.
+        /// A race directly after the racer's last one counts as back-to-back and lengthens the
+        /// racer's current run of them; any other race ends that run. lastRaceNum always moves to
+        /// this race. Ids missing from racerStatsList are ignored.
         /// </summary>
         private void updatebRacerList(long racerid) {
             bRacerModel racer = racerStatsList.Where(x => x.racerid == racerid).FirstOrDefault();
             if (racer != null) {
                 if (racer.lastRaceNum == currentRaceNum - 1) {
                     racer.TotalBacktoBack += 1;
+                    racer.currentBackToBack += 1;
                     if (racer.currentBackToBack > racer.worstBacktoBack) {
                         racer.worstBacktoBack = racer.currentBackToBack;
                     }
                 }
                 else {
-                    racer.lastRaceNum = currentRaceNum;
+                    racer.currentBackToBack = 0;
                 }
+                racer.lastRaceNum = currentRaceNum;
             }
         }
 

@@ -207,7 +207,7 @@ namespace DP900sqlite_202005
                     this.sendToPortLn("N");
 
             }
-            catch { }
+            catch { isRaceOn = false; }
         }
 
         public void TurnTreeOff()
@@ -373,6 +373,7 @@ namespace DP900sqlite_202005
                 return;
             }
 
+            serialPort?.Close();
             serialPort = new SerialPort();
 
             if (serialPort != null)

@@ -84,8 +84,8 @@ namespace DP900sqlite_202005
             {
                 g.FrmSettings.txtFullTreeOnTimeSeconds.Text = ".500";
             }
-            string treeOnTime = (decimal.Parse(g.FrmSettings.txtFullTreeOnTimeSeconds.Text) * 10000).ToString();
-            sendToPortLn("B" + treeOnTime);
+            string treeOnTime = ((int)(decimal.Parse(g.FrmSettings.txtFullTreeOnTimeSeconds.Text) * 10000)).ToString();
+            sendToPortLn("K" + treeOnTime);
 
             // The timeout combo is read as whole seconds and sent in ticks, so 10 becomes 100000.
             int timeOut = h.StrToInt(g.FrmSettings.cmbTimeOut.Text) * 10000;
@@ -320,6 +320,7 @@ namespace DP900sqlite_202005
         {
             // RaceCompletedEvent is raised with whatever times have been collected so far.
             sendToPortLn("Q");
+            pollSensorsTimer.Enabled = false;
             RaceCompletedEvent?.Invoke(this, raceArgs);
             isRaceOn = false;
         }
@@ -368,6 +369,7 @@ namespace DP900sqlite_202005
                 MessageBox.Show("Port not Selected or no Ports Found");
                 return;
             }
+            serialPort?.Close();
             serialPort = new SerialPort();
             if (serialPort != null)
             {
@@ -436,7 +438,9 @@ namespace DP900sqlite_202005
         private void decodePacket(string packet)
         {
             // Only packets addressed "@01" are decoded. The packet type is the character at index
-            // 8.
+            // 8, so a shorter line is not a packet.
+            if (packet.Length < 9)
+                return;
             if (!packet.Substring(0, 3).Equals("@01"))
                 return;
 
@@ -597,24 +601,25 @@ namespace DP900sqlite_202005
         /// <summary>
         /// Rebuilds the final times from the raw sensor values. An IT that arrived before its
         /// lane's RT was stored against the 9999 placeholder, so its live value is wrong until this
-        /// pass recomputes every split from the real RT.
+        /// pass recomputes every split that arrived from the real RT. A split that never arrived
+        /// keeps the 9999 marker.
         /// </summary>
         private void subtractRTfromTimes(RaceCompletedEventArgs raceRawData, RaceCompletedEventArgs race)
         {
             race.runL.RT = raceRawData.runL.RT;
             race.runL.TT = raceRawData.runL.TT;
             race.runL.ET = raceRawData.runL.TT - raceRawData.runL.RT;
-            race.runL.IT1 = raceRawData.runL.IT1 - raceRawData.runL.RT;
-            race.runL.IT2 = raceRawData.runL.IT2 - raceRawData.runL.RT;
-            race.runL.IT3 = raceRawData.runL.IT3 - raceRawData.runL.RT;
-            race.runL.IT4 = raceRawData.runL.IT4 - raceRawData.runL.RT;
+            if (raceRawData.runL.IT1 != 0) race.runL.IT1 = raceRawData.runL.IT1 - raceRawData.runL.RT;
+            if (raceRawData.runL.IT2 != 0) race.runL.IT2 = raceRawData.runL.IT2 - raceRawData.runL.RT;
+            if (raceRawData.runL.IT3 != 0) race.runL.IT3 = raceRawData.runL.IT3 - raceRawData.runL.RT;
+            if (raceRawData.runL.IT4 != 0) race.runL.IT4 = raceRawData.runL.IT4 - raceRawData.runL.RT;
             race.runR.RT = raceRawData.runR.RT;
             race.runR.TT = raceRawData.runR.TT;
             race.runR.ET = raceRawData.runR.TT - raceRawData.runR.RT;
-            race.runR.IT1 = raceRawData.runR.IT1 - raceRawData.runR.RT;
-            race.runR.IT2 = raceRawData.runR.IT2 - raceRawData.runR.RT;
-            race.runR.IT3 = raceRawData.runR.IT3 - raceRawData.runR.RT;
-            race.runR.IT4 = raceRawData.runR.IT4 - raceRawData.runR.RT;
+            if (raceRawData.runR.IT1 != 0) race.runR.IT1 = raceRawData.runR.IT1 - raceRawData.runR.RT;
+            if (raceRawData.runR.IT2 != 0) race.runR.IT2 = raceRawData.runR.IT2 - raceRawData.runR.RT;
+            if (raceRawData.runR.IT3 != 0) race.runR.IT3 = raceRawData.runR.IT3 - raceRawData.runR.RT;
+            if (raceRawData.runR.IT4 != 0) race.runR.IT4 = raceRawData.runR.IT4 - raceRawData.runR.RT;
         }
 
         private void sendToPortLn(string data)

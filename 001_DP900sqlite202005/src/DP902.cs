@@ -469,6 +469,7 @@ namespace DP900sqlite_202005
             }
             else
             {
+                serialPort?.Close();
                 serialPort = new SerialPort();
                 if (!(serialPort == null))
                 {
@@ -839,8 +840,11 @@ namespace DP900sqlite_202005
         private void sendStringToPort(string str)
         {
 
-            qAddress.Enqueue("raw");
-            qData.Enqueue(str);
+            lock (qAddress)
+            {
+                qAddress.Enqueue("raw");
+                qData.Enqueue(str);
+            }
         }
 
         /// <summary>
@@ -852,8 +856,11 @@ namespace DP900sqlite_202005
         {          
             // Only queues the command; OnSendComDataTimer writes it later, one item per tick,
             // behind anything already queued.
-            qAddress.Enqueue(address);
-            qData.Enqueue(data);
+            lock (qAddress)
+            {
+                qAddress.Enqueue(address);
+                qData.Enqueue(data);
+            }
         }
 
         // only send to comPort every "X" seconds per queue  --01$address
@@ -869,10 +876,18 @@ namespace DP900sqlite_202005
         {
             // Items are dequeued before the port checks, so commands queued while the port is
             // missing or closed are dropped, not kept.
-            if (qAddress.Count > 0)
+            string address = null;
+            string data = null;
+            lock (qAddress)
             {
-                string address = qAddress.Dequeue();
-                string data = qData.Dequeue();
+                if (qAddress.Count > 0)
+                {
+                    address = qAddress.Dequeue();
+                    data = qData.Dequeue();
+                }
+            }
+            if (address != null)
+            {
                 if (serialPort == null)
                 {
                     return;

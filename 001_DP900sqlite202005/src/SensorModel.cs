@@ -17,18 +17,22 @@ namespace DP900sqlite_202005 {
         public int RightFinish { get; set; }
 
         /// <summary>
-        /// Sets the sensors below to -1. A new SensorModel starts at 0, so call Reset wherever -1
+        /// Sets all the sensors to -1. A new SensorModel starts at 0, so call Reset wherever -1
         /// is expected.
         /// </summary>
         public void Reset() {
             LeftPrestage = -1;
             LeftStage = -1;
             LeftIt1 = -1;
+            LeftIt2 = -1;
+            LeftIt3 = -1;
             LeftSpeed = -1;
             LeftFinish = -1;
             RightPrestage = -1;
             RightStage = -1;
             RightIt1 = -1;
+            RightIt2 = -1;
+            RightIt3 = -1;
             RightSpeed = -1;
             RightFinish = -1;
         }

@@ -74,7 +74,10 @@ namespace DP900sqlite_202005
         /// </summary>
         public static void MessageOnTop(string text, Form owner = null)
         {
-            MessageBox.Show(new Form() { TopMost = true }, text, owner == null ? Application.ProductName : owner.Text);
+            using (Form top = new Form() { TopMost = true })
+            {
+                MessageBox.Show(top, text, owner == null ? Application.ProductName : owner.Text);
+            }
         }
     }
 }

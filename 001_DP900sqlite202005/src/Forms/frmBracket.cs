@@ -393,7 +393,7 @@ namespace DP900sqlite_202005.Forms
             txtRacesLeft.Text = RacesLeft.ToString();
             // The old scroll position is restored only when that row index still exists after the
             // rebuild.
-            if (scroll < grid.Rows.Count)
+            if (scroll >= 0 && scroll < grid.Rows.Count)
             {
                 grid.FirstDisplayedScrollingRowIndex = scroll;
             }
@@ -428,6 +428,9 @@ namespace DP900sqlite_202005.Forms
                 if (item.Round == round || chkViewAllRounds.Checked)
                 {
                     RacerModel racer = DataAccess.GetRacerById(item.RacerId);
+                    // Entries whose racer is not found get no row.
+                    if (racer == null)
+                        continue;
                     int row = grid.Rows.Add(
                         item.Id, //id
                         item.Round, //round
@@ -474,7 +477,7 @@ namespace DP900sqlite_202005.Forms
             }
             int RacesLeft = Bracket.GetRacesLeftInCurrentRound();
             txtRacesLeft.Text = RacesLeft.ToString();
-            if (scroll < grid.Rows.Count)
+            if (scroll >= 0 && scroll < grid.Rows.Count)
             {
                 grid.FirstDisplayedScrollingRowIndex = scroll;
             }
@@ -529,11 +532,11 @@ namespace DP900sqlite_202005.Forms
                 UpdateGridByRaceridAndRacenum();
             }
 
-            // Any exception in the bye swap is swallowed, and the click then continues to the
-            // checks below.
+            // Any exception in the bye swap is shown, and the click then continues to the checks
+            // below.
             try
             {
-                if ((grid.CurrentCell.ColumnIndex.Equals((int)eCol.bye)) && e.RowIndex != -1)
+                if (grid.CurrentCell != null && (grid.CurrentCell.ColumnIndex.Equals((int)eCol.bye)) && e.RowIndex != -1)
                 {
                     int round = Bracket.GetCurrentRound();
                     var returnedBye = new BracketModel();
@@ -594,11 +597,12 @@ namespace DP900sqlite_202005.Forms
                     g.FrmMain.doNextRaceButton();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                h.MessageOnTop(ex.Message, this);
             }
 
-            if (grid.CurrentCell.ColumnIndex.Equals((int)eCol.buyBack) && e.RowIndex != -1 && grid.CurrentCell != null && grid.CurrentCell.Value != null)
+            if (grid.CurrentCell != null && grid.CurrentCell.ColumnIndex.Equals((int)eCol.buyBack) && e.RowIndex != -1 && grid.CurrentCell.Value != null)
             {
                 var racer = Bracket.bracketList.Find(x => x.Id == h.StrToDecimal(grid.CurrentRow.Cells[(int)eCol.id].Value.ToString()));
                 // After toggling buy-back, the ratio text is refreshed so it matches the grid.
@@ -609,7 +613,7 @@ namespace DP900sqlite_202005.Forms
 
             // In manual mode a win click picks the winner and also redraws the loser's row. The
             // return keeps the toggle branch below from running for the same click.
-            if (grid.CurrentCell.ColumnIndex.Equals((int)eCol.win) && e.RowIndex != -1 && g.FrmBracketSettings.chkManualMode.Checked == true)
+            if (grid.CurrentCell != null && grid.CurrentCell.ColumnIndex.Equals((int)eCol.win) && e.RowIndex != -1 && g.FrmBracketSettings.chkManualMode.Checked == true)
             {
                 if (grid.CurrentCell != null && grid.CurrentCell.Value != null)
                 {
@@ -625,7 +629,7 @@ namespace DP900sqlite_202005.Forms
             }
 
             // Outside manual mode a win click toggles the result for that one entry.
-            if (grid.CurrentCell.ColumnIndex.Equals((int)eCol.win) && e.RowIndex != -1 && grid.CurrentCell != null && grid.CurrentCell.Value != null)
+            if (grid.CurrentCell != null && grid.CurrentCell.ColumnIndex.Equals((int)eCol.win) && e.RowIndex != -1 && grid.CurrentCell.Value != null)
             {
                 var racer = Bracket.bracketList.Find(x => x.Id == h.StrToDecimal(grid.CurrentRow.Cells[(int)eCol.id].Value.ToString()));
                 Bracket.InvertWinByBracketId(h.StrToInt(grid.CurrentRow.Cells[(int)eCol.id].Value.ToString()));

@@ -70,8 +70,9 @@ namespace DP900sqlite_202005.Forms
                     updateGridClearLoad();                                      // redisplay the grid
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                h.MessageOnTop(ex.Message, this);
             }
         }
 
@@ -106,9 +107,9 @@ namespace DP900sqlite_202005.Forms
                 c.Name = r.Cells[1].Value.ToString();
             }
             DataAccess.MergeClass(c);
-            // The grid is rebuilt from the stored list after every edit, so it shows the classes
-            // as stored after the merge.
-            updateGridClearLoad();
+            // The grid is rebuilt from the stored list after every edit, once the edit has ended,
+            // so it shows the classes as stored after the merge.
+            BeginInvoke((Action)updateGridClearLoad);
 
         }
     }
