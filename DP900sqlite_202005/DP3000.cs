@@ -162,8 +162,8 @@ namespace DP900sqlite_202005
 
         public void SendDialin(string strDialin1 = "0", string strDialin2 = "0")
         {
-            int dialin1 = (int)(h.StrToDecimal(strDialin1, 3) * (decimal)10000);
-            int dialin2 = (int)(h.StrToDecimal(strDialin2, 3) * (decimal)10000);
+            int dialin1 = (int)(h.StrToDecimal(strDialin1, 3) * 10000);
+            int dialin2 = (int)(h.StrToDecimal(strDialin2, 3) * 10000);
             sendToPortLn("A");
             // Only the gap is sent. The lane with the smaller dial-in gets it and the other gets
             // 0. Dial-ins of 7.500 and 8.000 give 75000 and 80000, so "5000" then "0" is sent.

@@ -547,7 +547,7 @@ namespace DP900sqlite_202005
                     comString += c;
 
                     // clears buffer of junk before SOH?
-                    if (comString.Length > 100)
+                    if (comString.Length > packetMaxLength)
                     {
                         comString = "";
                     }

@@ -548,7 +548,7 @@ namespace DP900sqlite_202005.Forms
                         return;
                     }
                     BracketModel racer;
-                    if (grid.CurrentRow.Cells[0].Value == null)
+                    if (grid.CurrentRow.Cells[(int)eCol.id].Value == null)
                     {
                         return;
                     }
